@@ -1,6 +1,6 @@
 using UnityEngine;
 using Calrizo.nativecallback;
-using Calrizo.LitJson;
+using LitJson;
 
 namespace Calrizo
 {

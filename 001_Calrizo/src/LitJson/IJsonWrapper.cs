@@ -1,4 +1,5 @@
 using System.Collections;
+using LitJson;
 using System.Collections.Specialized;
 
 namespace Calrizo.LitJson

@@ -1,4 +1,5 @@
 using System;
+using LitJson;
 using System.Reflection;
 
 namespace Calrizo.LitJson

@@ -78,7 +78,7 @@ namespace Calrizo.nativecallback
 
                 // Parsing here is only a check; Update parses the same string again before
                 // dispatch.
-                var data = LitJson.JsonMapper.ToObject(strJson);
+                var data = global::LitJson.JsonMapper.ToObject(strJson);
                 var method = (String)data["METHOD"];
                 if (String.IsNullOrEmpty(method))
                 {
@@ -118,7 +118,7 @@ namespace Calrizo.nativecallback
 
             try
             {
-                var data = LitJson.JsonMapper.ToObject(m_strCurJson);
+                var data = global::LitJson.JsonMapper.ToObject(m_strCurJson);
                 var method = (String)data["METHOD"];
                 if (String.IsNullOrEmpty(method))
                 {
@@ -146,7 +146,7 @@ namespace Calrizo.nativecallback
         {
             try
             {
-                var ret = LitJson.JsonMapper.ToObject<T>(strJson);
+                var ret = global::LitJson.JsonMapper.ToObject<T>(strJson);
                 return ret;
             }
             catch (Exception ex)

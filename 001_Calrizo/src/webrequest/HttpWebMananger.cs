@@ -6,7 +6,7 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Collections.Generic;
 
-using Calrizo.LitJson;
+using LitJson;
 using Calrizo.nativecallback;
 
 namespace Calrizo.webrequest
