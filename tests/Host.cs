@@ -22,6 +22,22 @@ static class Host
 		return true;
 	}
 
+	public static int FreePort()
+	{
+		var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
+	}
+
+	public static StandInServer StartServer(string folder, out string url)
+	{
+		int port = FreePort();
+		url = "http://127.0.0.1:" + port;
+		return new StandInServer(port, folder);
+	}
+
 	public static List<string> Logs(LogType type, Action body)
 	{
 		var list = new List<string>();
