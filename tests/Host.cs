@@ -22,6 +22,18 @@ static class Host
 		return true;
 	}
 
+	static bool iosMapped;
+	// Maps "__Internal" (the iOS native SDK) to the C stand-in built beside the tests.
+	public static void MapIos()
+	{
+		if (iosMapped) return;
+		iosMapped = true;
+		System.Runtime.InteropServices.DllImportResolver r = (name, asm, path) => name == "__Internal"
+			? System.Runtime.InteropServices.NativeLibrary.Load(System.IO.Path.Combine(AppContext.BaseDirectory, "libcalrizo_ios.so")) : IntPtr.Zero;
+		System.Runtime.InteropServices.NativeLibrary.SetDllImportResolver(typeof(Calrizo.iosconnector.IOSConnector).Assembly, r);
+		System.Runtime.InteropServices.NativeLibrary.SetDllImportResolver(typeof(Host).Assembly, r);
+	}
+
 	public static int FreePort()
 	{
 		var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);

@@ -44,7 +44,8 @@ namespace UnityEngine
 
 		/// <summary>Folders the host sets; Resources are looked up in Resources folders under dataPath.</summary>
 		public static string dataPath = AppContext.BaseDirectory;
-		public static string persistentDataPath = Path.Combine(AppContext.BaseDirectory, "persistent");
+		static string persistent = Path.Combine(AppContext.BaseDirectory, "persistent");
+		public static string persistentDataPath { get { Directory.CreateDirectory(persistent); return persistent; } set { persistent = value; } }
 		public static string streamingAssetsPath = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
 		public static string temporaryCachePath = Path.GetTempPath();
 		public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
