@@ -50,6 +50,35 @@ static class Host
 		return new StandInServer(port, folder);
 	}
 
+	// Finds or makes the UI object at path under parent (a scene's part), adding the components.
+	public static GameObject Child(GameObject parent, string path, params Type[] components)
+	{
+		var t = parent.transform;
+		foreach (var part in path.Split('/'))
+		{
+			var next = t.Find(part);
+			if (next == null) { var go = new GameObject(part, typeof(RectTransform)); go.transform.SetParent(t, false); next = go.transform; }
+			t = next;
+		}
+		foreach (var c in components) t.gameObject.AddComponent(c);
+		return t.gameObject;
+	}
+
+	// The OverlayCanvas-tagged root with the hot-update dialog.
+	public static GameObject OverlayCanvas()
+	{
+		var root = new GameObject("OverlayCanvas", typeof(RectTransform)) { tag = "OverlayCanvas" };
+		Child(root, "UIMain/DialogPanel/dialog/content/Text", typeof(UnityEngine.UI.Text));
+		foreach (var b in new[] { "action_button", "exit_button", "title/back" }) Child(root, "UIMain/DialogPanel/dialog/" + b, typeof(UnityEngine.UI.Button));
+		Child(root, "UIMain/DialogPanel").SetActive(false);
+		return root;
+	}
+
+	public static void ClearScene()
+	{
+		foreach (var go in UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects()) UnityEngine.Object.Destroy(go);
+	}
+
 	public static List<string> Logs(LogType type, Action body)
 	{
 		var list = new List<string>();

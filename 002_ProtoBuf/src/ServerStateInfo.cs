@@ -1,12 +1,9 @@
 using System.Diagnostics;
-using DG.Tweening;
-using JetBrains.Annotations;
 using JsonFx.Json;
 using System;
 using LuaInterface;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using UnityEngine.Assertions;
 using UnityEngine.UI;
 using Debug=LuaInterface.Debugger;
 

@@ -23,7 +23,7 @@ namespace UnityEngine
 		public int GetInstanceID() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
-		public static void DontDestroyOnLoad(Object target) { }
+		public static void DontDestroyOnLoad(Object target) { ((target as Component)?.gameObject ?? target as GameObject).dontDestroy = true; }
 
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float t)
@@ -54,16 +54,16 @@ namespace UnityEngine
 			return original is GameObject ? copy : (Object)map[original];
 		}
 
-		public static T FindObjectOfType<T>() where T : Object
+		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
+		public static T[] FindObjectsOfType<T>() where T : Object
 		{
-			foreach (var go in GameObject.all.ToArray())
-				if (go.activeInHierarchy) { var c = go.GetComponent(typeof(T)); if (c != null) return c as T; }
-			return null;
+			return GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().ToArray();
 		}
 	}
 
 	public class GameObject : Object
 	{
+		internal bool dontDestroy;
 		internal static readonly List<GameObject> all = new List<GameObject>();
 		internal readonly List<Component> components = new List<Component>();
 		bool activeSelf_ = true;
@@ -87,7 +87,7 @@ namespace UnityEngine
 		public bool activeSelf { get { return activeSelf_; } }
 		public bool activeInHierarchy { get { return !destroyed && activeSelf_ && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		public bool isStatic;
-		public Scene scene { get { return new Scene(); } }
+		public SceneManagement.Scene scene { get { return new SceneManagement.Scene(); } }
 
 		public void SetActive(bool value)
 		{
@@ -220,7 +220,16 @@ namespace UnityEngine
 		}
 	}
 
-	public struct Scene { public string name { get { return "Main"; } } }
+	namespace SceneManagement
+	{
+		public struct Scene
+		{
+			public string name { get { return "Main"; } }
+			public GameObject[] GetRootGameObjects() { return GameObject.all.Where(g => g.transform.parent == null && !g.dontDestroy).ToArray(); }
+		}
+		public static class SceneManager { public static Scene GetActiveScene() { return new Scene(); } }
+	}
+
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -248,6 +257,7 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
+		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentInChildren<T>(includeInactive); }
@@ -372,7 +382,6 @@ namespace UnityEngine
 	{
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<KeyValuePair<float, Action>> delayed = new List<KeyValuePair<float, Action>>();
-		internal static event Action LateWork;
 
 		public static void Tick(float deltaTime = 1f / 60f)
 		{
@@ -389,7 +398,7 @@ namespace UnityEngine
 			foreach (var d in delayed.ToArray()) if (d.Key <= Time.time) { delayed.Remove(d); Guard(() => { d.Value(); return null; }); }
 			foreach (var co in coroutines.ToArray()) if (!(co.waitFor is WaitForEndOfFrame)) Step(co);
 			foreach (var b in live) if (b.isActiveAndEnabled && !b.destroyed) b.Call("LateUpdate");
-			LateWork?.Invoke();
+			Canvas.ForceUpdateCanvases();
 			foreach (var co in coroutines.ToArray()) if (co.waitFor is WaitForEndOfFrame) { co.waitFor = null; Step(co); }
 			coroutines.RemoveAll(c => c.done);
 		}
@@ -406,7 +415,6 @@ namespace UnityEngine
 				else if (w is Coroutine inner) { if (!inner.done) return; }
 				else if (w is CustomYieldInstruction cy) { if (cy.keepWaiting) return; }
 				else if (w is WaitForEndOfFrame) return;
-				else if (w is IWait iw) { if (!iw.isDone) return; }
 				else if (w is NextFrame nf) { if (Time.frameCount <= nf.frame) return; }
 				co.waitFor = null;
 				var top = co.stack.Peek();
@@ -434,7 +442,4 @@ namespace UnityEngine
 	}
 
 	class NextFrame { internal int frame; }
-
-	// Something a coroutine can yield on until it is done (WWW).
-	internal interface IWait { bool isDone { get; } }
 }

@@ -149,6 +149,7 @@ namespace UnityEngine
 		public static int Clamp(int v, int a, int b) { return v < a ? a : v > b ? b : v; }
 		public static float Clamp01(float v) { return Clamp(v, 0, 1); }
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
+		public static float InverseLerp(float a, float b, float v) { return a != b ? Clamp01((v - a) / (b - a)) : 0f; }
 		public static float LerpUnclamped(float a, float b, float t) { return a + (b - a) * t; }
 		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
 		public static float Sin(float f) { return (float)Math.Sin(f); }

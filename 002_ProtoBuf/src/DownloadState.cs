@@ -1,0 +1,11 @@
+public enum DownloadState
+{
+    None,
+    Checking,
+    CheckToUpdate,
+    CheckOver,
+    CheckFailure,
+    Updating,
+    UpdateSuccess,
+    UpdateFailure
+}

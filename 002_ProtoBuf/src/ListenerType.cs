@@ -1,0 +1,7 @@
+public enum ListenerType
+{
+    Button,
+    EventTriggerListener,
+    Stick,
+    Toggle
+}
