@@ -74,8 +74,10 @@ static class Host
 		return root;
 	}
 
+	// Dispatches what is still queued, then destroys the scene's objects.
 	public static void ClearScene()
 	{
+		Tick(10);
 		foreach (var go in UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects()) UnityEngine.Object.Destroy(go);
 	}
 

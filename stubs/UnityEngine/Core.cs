@@ -174,7 +174,7 @@ namespace UnityEngine
 					{
 						var ps = m.GetParameters();
 						if (m.Name != methodName || ps.Length > 1) continue;
-						m.Invoke(c, ps.Length == 0 ? null : new[] { value });
+						Frame.Guard(() => m.Invoke(c, ps.Length == 0 ? null : new[] { value }));
 						found = true;
 						break;
 					}
@@ -342,6 +342,7 @@ namespace UnityEngine
 		internal object waitFor;
 		internal bool done;
 		internal MonoBehaviour owner;
+		internal string name;
 	}
 	public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
@@ -365,7 +366,14 @@ namespace UnityEngine
 			Frame.Step(co);
 			return co;
 		}
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Call(methodName)); }
+		public Coroutine StartCoroutine(string methodName, object value = null)
+		{
+			var m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			var co = StartCoroutine((IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }));
+			co.name = methodName;
+			return co;
+		}
+		public void StopCoroutine(string methodName) { foreach (var c in Frame.coroutines) if (c.owner == this && c.name == methodName) c.done = true; }
 		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
 		public void StopCoroutine(IEnumerator routine) { foreach (var c in Frame.coroutines) if (c.stack.Contains(routine)) c.done = true; }
 		public void StopAllCoroutines() { foreach (var c in Frame.coroutines) if (c.owner == this) c.done = true; }

@@ -55,8 +55,8 @@ namespace UnityEngine
 		public static int targetFrameRate = 60;
 		public static bool runInBackground;
 		public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
-		public static void Quit() { isQuitting = true; }
-		public static bool isQuitting;
+		public static event Action quitting;
+		public static void Quit() { quitting?.Invoke(); }
 	}
 
 	public class TextAsset : Object

@@ -18,6 +18,8 @@ namespace UnityEngine
 			{
 				g.CalculateLayoutInputHorizontal();
 				g.SetLayoutHorizontal();
+				g.CalculateLayoutInputVertical();
+				g.SetLayoutVertical();
 			}
 			foreach (var g in dirty.ToArray()) { dirty.Remove(g); if (g && g.isActiveAndEnabled) g.Rebuild(); }
 		}
@@ -213,6 +215,8 @@ namespace UnityEngine.UI
 		protected List<RectTransform> rectChildren { get { return transform.Children.OfType<RectTransform>().Where(c => c.gameObject.activeInHierarchy).ToList(); } }
 		public virtual void CalculateLayoutInputHorizontal() { }
 		public virtual void SetLayoutHorizontal() { }
+		public virtual void CalculateLayoutInputVertical() { }
+		public virtual void SetLayoutVertical() { }
 	}
 
 	public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup
@@ -242,7 +246,7 @@ namespace UnityEngine.UI
 
 	public class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup
 	{
-		public override void SetLayoutHorizontal() { SetChildrenAlongAxis(1); }
+		public override void SetLayoutVertical() { SetChildrenAlongAxis(1); }
 	}
 
 	public class AspectRatioFitter : UIBehaviour

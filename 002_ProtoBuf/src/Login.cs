@@ -1,0 +1,8 @@
+public class Login
+{
+    public enum LogoutType
+    {
+        switchAccount,
+        repeatLogin
+    }
+}
