@@ -48,8 +48,7 @@ namespace UnityEngine
 			GameObject copy = src.CloneTree(map);
 			copy.name = src.name + "(Clone)";
 			foreach (var pair in map) if (pair.Value is Component cc) cc.Remap(map);
-			copy.transform.SetParent(parent ?? src.transform.parent, true);
-			copy.transform.position = src.transform.position;
+			copy.transform.SetParent(parent, false);
 			copy.AwakeTree();
 			return original is GameObject ? copy : (Object)map[original];
 		}
