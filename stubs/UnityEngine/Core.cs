@@ -296,7 +296,8 @@ namespace UnityEngine
 					if (f.Name == "<gameObject>k__BackingField" || f.IsInitOnly && f.FieldType.IsValueType) continue;
 					var v = f.GetValue(this);
 					if (v == null) continue;
-					if (map.TryGetValue(v, out var copy)) f.SetValue(this, copy);
+					if (v is Delegate) f.SetValue(this, null);
+					else if (map.TryGetValue(v, out var copy)) f.SetValue(this, copy);
 					else if (v is ICopyOnInstantiate e) f.SetValue(this, e.CopyFor(map));
 					else if (v is IList list && v.GetType().IsArray == false && f.FieldType.IsGenericType && typeof(Object).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]))
 					{

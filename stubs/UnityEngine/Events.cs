@@ -14,7 +14,6 @@ namespace UnityEngine.Events
 		internal readonly List<Delegate> calls = new List<Delegate>();
 		public void RemoveAllListeners() { calls.Clear(); }
 		public int GetPersistentEventCount() { return 0; }
-		public int ListenerCount { get { return calls.Count; } }
 		object ICopyOnInstantiate.CopyFor(Dictionary<object, object> map) { return Activator.CreateInstance(GetType(), true); }
 	}
 
