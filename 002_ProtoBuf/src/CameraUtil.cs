@@ -43,8 +43,8 @@ public sealed class CameraUtil
 			float height = Mathf.Clamp01(y*cur/aspect);
 			float startY=Mathf.Clamp01((1-height)/2);
 			camera.rect = new Rect(x,startY,y,height);
-			GameObject.Find("BGCamera/Canvas/height").SetActive(true);
-			GameObject.Find("BGCamera/Canvas/width").SetActive(false);
+			GameObject.Find("BGCamera/Canvas").transform.Find("height").gameObject.SetActive(true);
+			GameObject.Find("BGCamera/Canvas").transform.Find("width").gameObject.SetActive(false);
 			finalWidth = Screen.width;
 			// For example, a screen width of 1024 at 1.778 gives 576.
 			finalHeight = (int)(Screen.width/(float)aspect);
@@ -53,8 +53,8 @@ public sealed class CameraUtil
 			float width = Mathf.Clamp01(y*aspect/cur);
 			float startX=Mathf.Clamp01((1-width)/2);
 			camera.rect = new Rect(startX,x,width,y);
-			GameObject.Find("BGCamera/Canvas/height").SetActive(false);
-			GameObject.Find("BGCamera/Canvas/width").SetActive(true);
+			GameObject.Find("BGCamera/Canvas").transform.Find("height").gameObject.SetActive(false);
+			GameObject.Find("BGCamera/Canvas").transform.Find("width").gameObject.SetActive(true);
 			finalHeight = Screen.height;
 			finalWidth = (int)(Screen.height*aspect);
 		}
