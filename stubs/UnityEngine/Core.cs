@@ -185,7 +185,8 @@ namespace UnityEngine
 
 		public static GameObject Find(string path)
 		{
-			if (path.StartsWith("/")) path = path.Substring(1);
+			bool rooted = path.StartsWith("/");
+			if (rooted) path = path.Substring(1);
 			var parts = path.Split('/');
 			foreach (var go in all.ToArray())
 			{
@@ -193,7 +194,7 @@ namespace UnityEngine
 				var t = go.transform;
 				int i = parts.Length - 1;
 				while (i > 0 && t.parent != null && t.parent.name == parts[i - 1]) { t = t.parent; i--; }
-				if (i == 0) return go;
+				if (i == 0 && (!rooted || t.parent == null)) return go;
 			}
 			return null;
 		}
