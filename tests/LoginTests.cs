@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Calrizo;
 using Calrizo.Event;
 using Xunit;
@@ -57,8 +58,7 @@ public class LoginTests
 			var old = server.Accounts[first.UID];
 
 			int before = server.Requests;
-			Assert.Null(Login(() => sdk.LoginWithTranscode("wrong", old.uid), 2));
-			Assert.True(server.Requests > before);
+			Assert.Null(Login(() => { sdk.LoginWithTranscode("wrong", old.uid); Assert.True(SpinWait.SpinUntil(() => server.Requests > before, 10000)); }, 1));
 			Assert.Equal(second.UID, Login(sdk.QuickLogin).UID);
 
 			Assert.Equal(old.uid, Login(() => sdk.LoginWithTranscode(old.transcode, old.uid)).UID);
@@ -99,8 +99,7 @@ public class LoginTests
 		try
 		{
 			CalriZoData.Instance.Config.SDK_URL = url;
-			Assert.Null(Login(sdk.QuickLogin, 2));
-			Assert.Equal(1, server.Requests);
+			Assert.Null(Login(() => { sdk.QuickLogin(); Assert.True(SpinWait.SpinUntil(() => server.Requests == 1, 10000)); }, 1));
 			Assert.Empty(server.Accounts);
 		}
 		finally { server.Stop(); }

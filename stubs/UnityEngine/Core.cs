@@ -431,10 +431,12 @@ namespace UnityEngine
 				Guard(() => { moved = top.MoveNext(); return null; });
 				if (!moved) { co.stack.Pop(); if (co.stack.Count == 0) co.done = true; continue; }
 				var y = top.Current;
+				if (y is IEnumerator nested && !(y is CustomYieldInstruction)) { co.stack.Push(nested); continue; }
+				// Whatever was yielded, the coroutine goes on in a later frame.
 				if (y is WaitForSeconds ws) co.waitFor = Time.time + ws.seconds;
-				else if (y is IEnumerator nested && !(y is CustomYieldInstruction)) co.stack.Push(nested);
 				else if (y == null || y is YieldInstruction && !(y is Coroutine) && !(y is WaitForEndOfFrame)) co.waitFor = new NextFrame { frame = Time.frameCount };
 				else co.waitFor = y;
+				return;
 			}
 		}
 
