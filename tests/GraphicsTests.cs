@@ -92,7 +92,7 @@ public class GraphicsTests : IDisposable
 	public void CameraUtilLetterboxesAndReverts()
 	{
 		var cams = new[] { "UICamera", "OverlayCamera", "LevelCamera", "Main" }.Select(n => new GameObject(n).AddComponent<Camera>()).ToArray();
-		cams[3].tag = "MainCamera";
+		cams[3].gameObject.tag = "MainCamera";
 		var bg = new GameObject("BGCamera");
 		GameObject height = Host.Child(bg, "Canvas/height"), width = Host.Child(bg, "Canvas/width");
 		CameraUtil.SetOnlyAdaptMainCam(true);

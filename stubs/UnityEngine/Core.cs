@@ -20,25 +20,19 @@ namespace UnityEngine
 			return an || bn ? an && bn : ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
-		public int GetInstanceID() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
 		public static void DontDestroyOnLoad(Object target) { ((target as Component)?.gameObject ?? target as GameObject).dontDestroy = true; }
 
-		public static void Destroy(Object obj) { Destroy(obj, 0f); }
-		public static void Destroy(Object obj, float t)
+		public static void Destroy(Object obj)
 		{
 			if (ReferenceEquals(obj, null)) return;
-			if (t > 0f) { Frame.Delay(t, () => Destroy(obj)); return; }
 			if (obj is GameObject go) go.DestroyNow();
 			else if (obj is Component c) c.gameObject.RemoveComponent(c);
 			else obj.destroyed = true;
 		}
-		public static void DestroyImmediate(Object obj) { Destroy(obj); }
 
 		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original, null); }
-		public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate((Object)original, parent); }
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Instantiate((Object)original, parent); }
 		public static Object Instantiate(Object original) { return Instantiate(original, null); }
 		static Object Instantiate(Object original, Transform parent)
 		{
@@ -53,7 +47,6 @@ namespace UnityEngine
 			return original is GameObject ? copy : (Object)map[original];
 		}
 
-		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
 		public static T[] FindObjectsOfType<T>() where T : Object
 		{
 			return GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().ToArray();
@@ -68,7 +61,6 @@ namespace UnityEngine
 		bool activeSelf_ = true;
 		internal bool awoken;
 		public string tag = "Untagged";
-		public int layer;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name, params Type[] components)
@@ -85,7 +77,6 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return activeSelf_; } }
 		public bool activeInHierarchy { get { return !destroyed && activeSelf_ && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-		public bool isStatic;
 		public SceneManagement.Scene scene { get { return new SceneManagement.Scene(); } }
 
 		public void SetActive(bool value)
@@ -140,8 +131,6 @@ namespace UnityEngine
 		public Component GetComponent(Type type) { return destroyed ? null : components.FirstOrDefault(type.IsInstanceOfType); }
 		public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-		public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
-		public Component[] GetComponents(Type type) { return components.Where(type.IsInstanceOfType).ToArray(); }
 		public T GetComponentInChildren<T>(bool includeInactive = false) { return GetComponentsInChildren<T>(includeInactive).FirstOrDefault(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
 		{
@@ -155,15 +144,8 @@ namespace UnityEngine
 			list.AddRange(go.components.OfType<T>());
 			foreach (Transform child in go.transform.Children) Collect(child.gameObject, inactive, list);
 		}
-		public T GetComponentInParent<T>()
-		{
-			for (var t = transform; t != null; t = t.parent) { var c = t.gameObject.GetComponent<T>(); if (c != null) return c; }
-			return default(T);
-		}
 
-		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options)
+		public void SendMessage(string methodName, object value = null)
 		{
 			bool found = false;
 			foreach (var c in components.ToArray())
@@ -181,7 +163,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool CompareTag(string t) { return tag == t; }
 
 		public static GameObject Find(string path)
 		{
@@ -203,7 +184,7 @@ namespace UnityEngine
 
 		internal GameObject CloneTree(Dictionary<object, object> map)
 		{
-			var go = new GameObject(name, (Transform)transform.Clone(map)) { tag = tag, layer = layer, activeSelf_ = activeSelf_, awoken = true };
+			var go = new GameObject(name, (Transform)transform.Clone(map)) { tag = tag, activeSelf_ = activeSelf_, awoken = true };
 			map[this] = go;
 			foreach (var c in components.Skip(1)) { var cc = c.Clone(map); cc.gameObject = go; go.components.Add(cc); }
 			foreach (Transform child in transform.Children) child.gameObject.CloneTree(map).transform.SetParent(go.transform, false);
@@ -224,13 +205,11 @@ namespace UnityEngine
 	{
 		public struct Scene
 		{
-			public string name { get { return "Main"; } }
 			public GameObject[] GetRootGameObjects() { return GameObject.all.Where(g => g.transform.parent == null && !g.dontDestroy).ToArray(); }
 		}
 		public static class SceneManager { public static Scene GetActiveScene() { return new Scene(); } }
 	}
 
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class RequireComponent : Attribute
@@ -239,15 +218,9 @@ namespace UnityEngine
 		public RequireComponent(Type t) { m_Type0 = t; }
 		public RequireComponent(Type t, Type t1) { m_Type0 = t; m_Type1 = t1; }
 	}
-	[AttributeUsage(AttributeTargets.Class)] public class DisallowMultipleComponent : Attribute { }
 	[AttributeUsage(AttributeTargets.Class)] public class ExecuteInEditMode : Attribute { }
-	[AttributeUsage(AttributeTargets.Class)] public class AddComponentMenu : Attribute { public AddComponentMenu(string m) { } }
 	[AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
 	[AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute(string h) { } }
-	[AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : Attribute { public TooltipAttribute(string h) { } }
-	[AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : Attribute { public RangeAttribute(float a, float b) { } }
-	[AttributeUsage(AttributeTargets.Field)] public class SpaceAttribute : Attribute { public SpaceAttribute(float h = 0) { } }
 
 	public class Component : Object
 	{
@@ -255,16 +228,12 @@ namespace UnityEngine
 		internal bool awoken;
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentInChildren<T>(includeInactive); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
-		public T GetComponentInParent<T>() { return gameObject.GetComponentInParent<T>(); }
 		public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
-		public bool CompareTag(string t) { return gameObject.tag == t; }
 
 		internal void Wake()
 		{
@@ -358,7 +327,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool started;
-		public bool useGUILayout;
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			var co = new Coroutine { owner = this };
@@ -375,11 +343,7 @@ namespace UnityEngine
 			return co;
 		}
 		public void StopCoroutine(string methodName) { foreach (var c in Frame.coroutines) if (c.owner == this && c.name == methodName) c.done = true; }
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-		public void StopCoroutine(IEnumerator routine) { foreach (var c in Frame.coroutines) if (c.stack.Contains(routine)) c.done = true; }
 		public void StopAllCoroutines() { foreach (var c in Frame.coroutines) if (c.owner == this) c.done = true; }
-		public void Invoke(string methodName, float time) { Frame.Delay(time, () => { if (this) Call(methodName); }); }
-		public void CancelInvoke() { }
 		public static void print(object message) { Debug.Log(message); }
 	}
 
@@ -390,13 +354,12 @@ namespace UnityEngine
 	public static class Frame
 	{
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
-		static readonly List<KeyValuePair<float, Action>> delayed = new List<KeyValuePair<float, Action>>();
 
 		public static void Tick(float deltaTime = 1f / 60f)
 		{
 			Time.deltaTime = deltaTime;
 			Time.unscaledDeltaTime = deltaTime;
-			Time.time += deltaTime * Time.timeScale;
+			Time.time += deltaTime;
 			Time.unscaledTime += deltaTime;
 			Time.realtimeSinceStartup += deltaTime;
 			Time.frameCount++;
@@ -404,15 +367,12 @@ namespace UnityEngine
 			var live = GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<MonoBehaviour>().Where(b => b.enabled && b.awoken).ToList();
 			foreach (var b in live) if (!b.started && !b.destroyed) { b.started = true; b.Call("Start"); }
 			foreach (var b in live) if (b.isActiveAndEnabled && !b.destroyed) b.Call("Update");
-			foreach (var d in delayed.ToArray()) if (d.Key <= Time.time) { delayed.Remove(d); Guard(() => { d.Value(); return null; }); }
 			foreach (var co in coroutines.ToArray()) if (!(co.waitFor is WaitForEndOfFrame)) Step(co);
 			foreach (var b in live) if (b.isActiveAndEnabled && !b.destroyed) b.Call("LateUpdate");
 			Canvas.ForceUpdateCanvases();
 			foreach (var co in coroutines.ToArray()) if (co.waitFor is WaitForEndOfFrame) { co.waitFor = null; Step(co); }
 			coroutines.RemoveAll(c => c.done);
 		}
-
-		internal static void Delay(float seconds, Action action) { delayed.Add(new KeyValuePair<float, Action>(Time.time + seconds, action)); }
 
 		internal static void Step(Coroutine co)
 		{

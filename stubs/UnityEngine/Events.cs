@@ -13,7 +13,6 @@ namespace UnityEngine.Events
 	{
 		internal readonly List<Delegate> calls = new List<Delegate>();
 		public void RemoveAllListeners() { calls.Clear(); }
-		public int GetPersistentEventCount() { return 0; }
 		object ICopyOnInstantiate.CopyFor(Dictionary<object, object> map) { return Activator.CreateInstance(GetType(), true); }
 	}
 
@@ -45,8 +44,6 @@ namespace UnityEngine.EventSystems
 	public class PointerEventData : BaseEventData
 	{
 		public Vector2 position, pressPosition, delta;
-		public GameObject pointerPress, pointerEnter;
-		public int pointerId;
 	}
 	public interface IEventSystemHandler { }
 	public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData eventData); }

@@ -94,7 +94,6 @@ namespace UnityEngine
 	public struct WebCamDevice
 	{
 		public string name { get; set; }
-		public bool isFrontFacing { get; set; }
 	}
 
 	public class WebCamTexture : Texture

@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public static class Time
 	{
-		public static float time, deltaTime, unscaledTime, unscaledDeltaTime, realtimeSinceStartup, timeScale = 1f;
+		public static float time, deltaTime, unscaledTime, unscaledDeltaTime, realtimeSinceStartup;
 		public static int frameCount;
 	}
 
@@ -25,12 +25,10 @@ namespace UnityEngine
 		}
 		public static void Log(object message) { Emit(LogType.Log, message, null); }
 		public static void Log(object message, Object context) { Log(message); }
-		public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
 		public static void LogWarning(object message) { Emit(LogType.Warning, message, null); }
 		public static void LogWarning(object message, Object context) { LogWarning(message); }
 		public static void LogError(object message) { Emit(LogType.Error, message, null); }
 		public static void LogError(object message, Object context) { LogError(message); }
-		public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
 		public static void LogException(Exception e) { Emit(LogType.Exception, e.GetType().Name + ": " + e.Message, e.StackTrace); }
 	}
 
@@ -47,14 +45,7 @@ namespace UnityEngine
 		static string persistent = Path.Combine(AppContext.BaseDirectory, "persistent");
 		public static string persistentDataPath { get { Directory.CreateDirectory(persistent); return persistent; } set { persistent = value; } }
 		public static string streamingAssetsPath = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
-		public static string temporaryCachePath = Path.GetTempPath();
 		public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
-		public static bool isEditor { get { return false; } }
-		public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-		public static string version = "1.0.0";
-		public static int targetFrameRate = 60;
-		public static bool runInBackground;
-		public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
 		public static event Action quitting;
 		public static void Quit() { quitting?.Invoke(); }
 	}
@@ -86,7 +77,6 @@ namespace UnityEngine
 		}
 		public static T Load<T>(string path) where T : Object { return Load(path) as T; }
 		public static Object Load(string path, Type type) { return Load(path); }
-		public static void UnloadUnusedAssets() { }
 	}
 
 	public static class SystemInfo
@@ -100,19 +90,14 @@ namespace UnityEngine
 				return Convert.ToHexString(System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes(id))).ToLowerInvariant();
 			}
 		}
-		public static string deviceModel = "PC";
-		public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
 	}
 }
 
 namespace UnityEngine
 {
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position, deltaPosition;
-		public TouchPhase phase;
 	}
 
 	public static class Input

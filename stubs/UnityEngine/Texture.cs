@@ -6,8 +6,6 @@ using System.IO.Compression;
 
 namespace UnityEngine
 {
-	public enum TextureFormat { RGB24, RGBA32, ARGB32 }
-
 	public class Texture : Object
 	{
 		public virtual int width { get; set; }
@@ -17,7 +15,6 @@ namespace UnityEngine
 	public class Texture2D : Texture
 	{
 		public Texture2D(int width, int height) { this.width = width; this.height = height; }
-		public Texture2D(int width, int height, TextureFormat format, bool mipChain) : this(width, height) { }
 		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps = true) { }
 		public void Apply() { }
 

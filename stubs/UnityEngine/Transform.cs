@@ -34,8 +34,6 @@ namespace UnityEngine
 		public int GetSiblingIndex() { return parent_ == null ? 0 : parent_.Children.IndexOf(this); }
 		public void SetSiblingIndex(int i) { if (parent_ == null) return; parent_.Children.Remove(this); parent_.Children.Insert(Mathf.Clamp(i, 0, parent_.Children.Count), this); }
 		public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-		public void SetAsFirstSibling() { SetSiblingIndex(0); }
-		public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.parent_) if (t == p) return true; return false; }
 
 		public Transform Find(string path)
 		{
@@ -47,14 +45,12 @@ namespace UnityEngine
 			}
 			return t;
 		}
-		public Transform FindChild(string path) { return Find(path); }
 
 		public Quaternion rotation
 		{
 			get { return parent_ == null ? localRotation : Quaternion.Euler(0, 0, parent_.rotation.eulerAngles.z + localRotation.eulerAngles.z); }
 			set { localRotation = parent_ == null ? value : Quaternion.Euler(0, 0, value.eulerAngles.z - parent_.rotation.eulerAngles.z); }
 		}
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 lossyScale { get { return parent_ == null ? localScale : Vector3.Scale(parent_.lossyScale, localScale); } }
 		public Vector3 position
@@ -69,7 +65,6 @@ namespace UnityEngine
 			var s = lossyScale;
 			return new Vector3(s.x == 0 ? 0 : d.x / s.x, s.y == 0 ? 0 : d.y / s.y, s.z == 0 ? 0 : d.z / s.z);
 		}
-		public void Translate(Vector3 d) { position += d; }
 
 		internal void ReplaceWith(Transform t)
 		{
@@ -91,8 +86,6 @@ namespace UnityEngine
 	{
 		public Vector2 anchorMin = new Vector2(.5f, .5f), anchorMax = new Vector2(.5f, .5f), pivot = new Vector2(.5f, .5f);
 		public Vector2 sizeDelta = new Vector2(100, 100);
-		public enum Axis { Horizontal, Vertical }
-		public enum Edge { Left, Right, Top, Bottom }
 
 		RectTransform parentRect { get { return parent as RectTransform; } }
 		public Rect rect
@@ -116,22 +109,6 @@ namespace UnityEngine
 			set { var a = AnchorRef(); localPosition = new Vector3(value.x + a.x, value.y + a.y, localPosition.z); }
 		}
 		public Vector3 anchoredPosition3D { get { return new Vector3(anchoredPosition.x, anchoredPosition.y, localPosition.z); } set { anchoredPosition = value; localPosition.z = value.z; } }
-		public Vector2 offsetMin
-		{
-			get { return anchoredPosition - Vector2.Scale(sizeDelta, pivot); }
-			set { var d = value - offsetMin; sizeDelta -= d; anchoredPosition += Vector2.Scale(d, Vector2.one - pivot); }
-		}
-		public Vector2 offsetMax
-		{
-			get { return anchoredPosition + Vector2.Scale(sizeDelta, Vector2.one - pivot); }
-			set { var d = value - offsetMax; sizeDelta += d; anchoredPosition += Vector2.Scale(d, pivot); }
-		}
-		public void SetSizeWithCurrentAnchors(Axis axis, float size)
-		{
-			var pr = parentRect?.rect ?? new Rect();
-			if (axis == Axis.Horizontal) sizeDelta.x = size - pr.width * (anchorMax.x - anchorMin.x);
-			else sizeDelta.y = size - pr.height * (anchorMax.y - anchorMin.y);
-		}
 		public void GetWorldCorners(Vector3[] corners)
 		{
 			var r = rect;

@@ -49,7 +49,6 @@ namespace UnityEngine.UI
 	{
 		internal readonly List<UIVertex> verts = new List<UIVertex>();
 		internal readonly List<int> indices = new List<int>();
-		public int currentVertCount { get { return verts.Count; } }
 		public void Clear() { verts.Clear(); indices.Clear(); }
 		public void AddVert(Vector3 position, Color32 color, Vector2 uv0) { verts.Add(new UIVertex { position = position, color = color, uv0 = uv0 }); }
 		public void AddVert(UIVertex v) { verts.Add(v); }
@@ -63,7 +62,6 @@ namespace UnityEngine.UI
 		public static Material defaultGraphicMaterial { get { return s_Default ?? (s_Default = new Material(Shader.Find("UI/Default"))); } }
 		protected Material m_Material;
 		public Color color = Color.white;
-		public bool raycastTarget = true;
 		public virtual Material defaultMaterial { get { return defaultGraphicMaterial; } }
 		public virtual Material material { get { return m_Material ?? defaultMaterial; } set { if (m_Material == value) return; m_Material = value; SetMaterialDirty(); } }
 		public virtual Texture mainTexture { get { return null; } }
@@ -112,10 +110,7 @@ namespace UnityEngine.UI
 	public class Image : MaskableGraphic
 	{
 		Sprite m_Sprite;
-		public enum Type { Simple, Sliced, Tiled, Filled }
-		public Type type;
 		public Sprite sprite { get { return m_Sprite; } set { if (m_Sprite == value) return; m_Sprite = value; SetAllDirty(); } }
-		public Sprite overrideSprite { get { return m_Sprite; } set { sprite = value; } }
 		public float pixelsPerUnit { get { return (sprite != null ? sprite.pixelsPerUnit : 100f) / 100f; } }
 		public override Texture mainTexture { get { return sprite != null ? sprite.texture : null; } }
 		public override void SetNativeSize()
@@ -137,7 +132,6 @@ namespace UnityEngine.UI
 	public class Text : MaskableGraphic
 	{
 		string m_Text = "";
-		public int fontSize = 14;
 		public virtual string text { get { return m_Text; } set { if (m_Text == value) return; m_Text = value ?? ""; SetVerticesDirty(); } }
 	}
 
@@ -145,7 +139,6 @@ namespace UnityEngine.UI
 	{
 		public Sprite highlightedSprite { get; set; }
 		public Sprite pressedSprite { get; set; }
-		public Sprite selectedSprite { get; set; }
 		public Sprite disabledSprite { get; set; }
 	}
 
@@ -153,8 +146,6 @@ namespace UnityEngine.UI
 	{
 		public SpriteState spriteState { get; set; }
 		public bool interactable = true;
-		public Graphic targetGraphic;
-		public Image image { get { return targetGraphic as Image; } set { targetGraphic = value; } }
 	}
 
 	public class Button : Selectable, IPointerClickHandler
@@ -190,27 +181,21 @@ namespace UnityEngine.UI
 	{
 		public class ScrollRectEvent : UnityEvent<Vector2> { }
 		public RectTransform content;
-		public bool horizontal = true, vertical = true;
 		public ScrollRectEvent onValueChanged = new ScrollRectEvent();
 		Vector2 m_Position;
 		public Vector2 normalizedPosition { get { return m_Position; } set { if (m_Position == value) return; m_Position = value; onValueChanged.Invoke(value); } }
-		public float horizontalNormalizedPosition { get { return m_Position.x; } set { normalizedPosition = new Vector2(value, m_Position.y); } }
 		public float verticalNormalizedPosition { get { return m_Position.y; } set { normalizedPosition = new Vector2(m_Position.x, value); } }
 	}
 
 	public class RectOffset
 	{
 		public int left, right, top, bottom;
-		public int horizontal { get { return left + right; } }
 	}
-
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
 
 	[RequireComponent(typeof(RectTransform))]
 	public abstract class LayoutGroup : UIBehaviour
 	{
 		public RectOffset padding = new RectOffset();
-		public TextAnchor childAlignment;
 		protected RectTransform rectTransform { get { return (RectTransform)transform; } }
 		protected List<RectTransform> rectChildren { get { return transform.Children.OfType<RectTransform>().Where(c => c.gameObject.activeInHierarchy).ToList(); } }
 		public virtual void CalculateLayoutInputHorizontal() { }
@@ -222,7 +207,6 @@ namespace UnityEngine.UI
 	public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup
 	{
 		public float spacing;
-		public bool childForceExpandWidth = true, childForceExpandHeight = true, childControlWidth, childControlHeight;
 		// Places the active children one after another along the axis, from the padding.
 		protected void SetChildrenAlongAxis(int axis)
 		{
