@@ -11,9 +11,10 @@ using Calrizo.Event;
 using UnityEngine;
 using UnityEngine.UI;
 
-static class Program
+public static class Program
 {
-	static GameObject Child(GameObject parent, string path, params Type[] components)
+	// Finds or makes the UI object at path under parent, adding the components.
+	public static GameObject Child(GameObject parent, string path, params Type[] components)
 	{
 		var t = parent.transform;
 		foreach (var part in path.Split('/'))
@@ -26,17 +27,10 @@ static class Program
 		return t.gameObject;
 	}
 
-	static int Main()
+	// The scene objects the scripts look up: the OverlayCanvas-tagged root with the debug console,
+	// the QA tool and the hot-update dialog.
+	public static GameObject BuildScene()
 	{
-		var home = AppContext.BaseDirectory;
-		Application.dataPath = home;
-		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-example");
-		LuaScriptMgr.luaPath = Path.Combine(home, "Lua");
-		Screen.width = 1920;
-		Screen.height = 1080;
-		NativeLibrary.SetDllImportResolver(typeof(Calrizo.iosconnector.IOSConnector).Assembly, (name, asm, path) =>
-			name == "__Internal" ? NativeLibrary.Load(Path.Combine(home, "libcalrizo_ios.so")) : IntPtr.Zero);
-
 		var canvas = new GameObject("OverlayCanvas", typeof(RectTransform)) { tag = "OverlayCanvas" };
 		Child(canvas, "UIDebug", typeof(ScrollRect));
 		Child(canvas, "UIDebug/logs", typeof(Text));
@@ -52,6 +46,28 @@ static class Program
 		Child(canvas, "UIQATool/Grids/Item").SetActive(false);
 		Child(canvas, "UIMain/DialogPanel/dialog/content/Text", typeof(Text));
 		Child(canvas, "UIMain/DialogPanel").SetActive(false);
+		return canvas;
+	}
+
+	// Maps "__Internal" (the iOS native SDK) in these assemblies to the C stand-in built beside them.
+	public static void MapIos(params System.Reflection.Assembly[] assemblies)
+	{
+		foreach (var a in assemblies)
+			NativeLibrary.SetDllImportResolver(a, (name, asm, path) =>
+				name == "__Internal" ? NativeLibrary.Load(Path.Combine(AppContext.BaseDirectory, "libcalrizo_ios.so")) : IntPtr.Zero);
+	}
+
+	static int Main()
+	{
+		var home = AppContext.BaseDirectory;
+		Application.dataPath = home;
+		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-example");
+		LuaScriptMgr.luaPath = Path.Combine(home, "Lua");
+		Screen.width = 1920;
+		Screen.height = 1080;
+		MapIos(typeof(Calrizo.iosconnector.IOSConnector).Assembly);
+
+		var canvas = BuildScene();
 
 		LoginRet login = null;
 		CalrizoEvent.Instance.InitEvent += ret => Debug.Log("InitEvent: " + ret.R_CODE + " " + ret.R_MSG);

@@ -8,22 +8,7 @@ using Xunit;
 
 public class DebugConsoleTests : IDisposable
 {
-	readonly GameObject canvas = new GameObject("OverlayCanvas", typeof(RectTransform)) { tag = "OverlayCanvas" };
-
-	public DebugConsoleTests()
-	{
-		Host.Child(canvas, "UIDebug", typeof(ScrollRect));
-		Host.Child(canvas, "UIDebug/logs", typeof(Text));
-		Host.Child(canvas, "UIDebug/auto_scroll_toggle", typeof(Toggle));
-		Host.Child(canvas, "UIDebug/ctrls/pause_toggle", typeof(Toggle));
-		foreach (var b in new[] { "UIDebug/ctrls/clear_button", "UIDebug/ctrls/hide_button", "UIDebug/clear_button", "UIQATool/ctrls/return2debug_button" })
-			Host.Child(canvas, b, typeof(Button));
-		Host.Child(canvas, "UIQATool", typeof(ScrollRect)).SetActive(false);
-		Host.Child(canvas, "UIQATool/Grids/Item/cs_proto_number", typeof(Text));
-		Host.Child(canvas, "UIQATool/Grids/Item/InputField", typeof(InputField));
-		Host.Child(canvas, "UIQATool/Grids/Item/Button", typeof(Button));
-		Host.Child(canvas, "UIQATool/Grids/Item").SetActive(false);
-	}
+	readonly GameObject canvas = Program.BuildScene();
 
 	public void Dispose() { Host.ClearScene(); }
 
@@ -117,11 +102,11 @@ public class DebugConsoleTests : IDisposable
 		File.WriteAllText(Application.persistentDataPath + "/AssetBundles/ui/shop", "");
 
 		var go = new GameObject("ui");
-		var image = Host.Child(go, "icon", typeof(Image)).GetComponent<Image>();
+		var image = Program.Child(go, "icon", typeof(Image)).GetComponent<Image>();
 		var keep = new Sprite { name = "keep" };
-		var button = Host.Child(go, "btn", typeof(ButtonExtend)).GetComponent<ButtonExtend>();
+		var button = Program.Child(go, "btn", typeof(ButtonExtend)).GetComponent<ButtonExtend>();
 		button.spriteState = new SpriteState { highlightedSprite = keep, pressedSprite = keep };
-		var missing = Host.Child(go, "missing", typeof(Image)).GetComponent<Image>();
+		var missing = Program.Child(go, "missing", typeof(Image)).GetComponent<Image>();
 		var archiver = go.AddComponent<UIArchiver>();
 		archiver.imageArchivers = new[]
 		{

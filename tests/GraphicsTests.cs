@@ -13,7 +13,7 @@ public class GraphicsTests : IDisposable
 
 	static GameObject Rect(string name, float w, float h, GameObject parent = null)
 	{
-		var go = parent == null ? new GameObject(name, typeof(RectTransform)) : Host.Child(parent, name);
+		var go = parent == null ? new GameObject(name, typeof(RectTransform)) : Program.Child(parent, name);
 		((RectTransform)go.transform).sizeDelta = new Vector2(w, h);
 		return go;
 	}
@@ -68,7 +68,7 @@ public class GraphicsTests : IDisposable
 		var go = new GameObject("lock");
 		go.SetActive(false);
 		var tag = go.AddComponent<LockTag>();
-		Transform T(string n) { return Host.Child(go, n, typeof(Image)).transform; }
+		Transform T(string n) { return Program.Child(go, n, typeof(Image)).transform; }
 		tag.square = T("square"); tag.blur_1 = T("b1"); tag.blur_2 = T("b2"); tag.blur_3 = T("b3"); tag.blur_4 = T("b4");
 		tag.upperQuarter = T("up"); tag.lowerQuarter = T("low"); tag.leftQuarter = T("left"); tag.rightQuarter = T("right");
 		go.SetActive(true);
@@ -94,7 +94,7 @@ public class GraphicsTests : IDisposable
 		var cams = new[] { "UICamera", "OverlayCamera", "LevelCamera", "Main" }.Select(n => new GameObject(n).AddComponent<Camera>()).ToArray();
 		cams[3].gameObject.tag = "MainCamera";
 		var bg = new GameObject("BGCamera");
-		GameObject height = Host.Child(bg, "Canvas/height"), width = Host.Child(bg, "Canvas/width");
+		GameObject height = Program.Child(bg, "Canvas/height"), width = Program.Child(bg, "Canvas/width");
 		CameraUtil.SetOnlyAdaptMainCam(true);
 		CameraUtil.Adapt();
 		Assert.All(cams, c => Assert.Equal(new Rect(0, 0.21875f, 1, 0.5625f).ToString(), c.rect.ToString()));
@@ -144,9 +144,9 @@ public class GraphicsTests : IDisposable
 	{
 		var go = new GameObject("panel");
 		var own = go.AddComponent<Image>();
-		var hidden = Host.Child(go, "hidden", typeof(Image)).GetComponent<Image>();
+		var hidden = Program.Child(go, "hidden", typeof(Image)).GetComponent<Image>();
 		hidden.gameObject.SetActive(false);
-		var label = Host.Child(go, "label", typeof(Text)).GetComponent<Text>();
+		var label = Program.Child(go, "label", typeof(Text)).GetComponent<Text>();
 		var gray = go.AddComponent<UIGrayScale>();
 		var m = own.material;
 		Assert.Equal("UI/GrayScale", m.shader.name);

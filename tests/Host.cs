@@ -23,15 +23,12 @@ static class Host
 	}
 
 	static bool iosMapped;
-	// Maps "__Internal" (the iOS native SDK) to the C stand-in built beside the tests.
+	// Maps "__Internal" for the SDK and the tests, once.
 	public static void MapIos()
 	{
 		if (iosMapped) return;
 		iosMapped = true;
-		System.Runtime.InteropServices.DllImportResolver r = (name, asm, path) => name == "__Internal"
-			? System.Runtime.InteropServices.NativeLibrary.Load(System.IO.Path.Combine(AppContext.BaseDirectory, "libcalrizo_ios.so")) : IntPtr.Zero;
-		System.Runtime.InteropServices.NativeLibrary.SetDllImportResolver(typeof(Calrizo.iosconnector.IOSConnector).Assembly, r);
-		System.Runtime.InteropServices.NativeLibrary.SetDllImportResolver(typeof(Host).Assembly, r);
+		Program.MapIos(typeof(Calrizo.iosconnector.IOSConnector).Assembly, typeof(Host).Assembly);
 	}
 
 	public static int FreePort()
@@ -48,30 +45,6 @@ static class Host
 		int port = FreePort();
 		url = "http://127.0.0.1:" + port;
 		return new StandInServer(port, folder);
-	}
-
-	// Finds or makes the UI object at path under parent (a scene's part), adding the components.
-	public static GameObject Child(GameObject parent, string path, params Type[] components)
-	{
-		var t = parent.transform;
-		foreach (var part in path.Split('/'))
-		{
-			var next = t.Find(part);
-			if (next == null) { var go = new GameObject(part, typeof(RectTransform)); go.transform.SetParent(t, false); next = go.transform; }
-			t = next;
-		}
-		foreach (var c in components) t.gameObject.AddComponent(c);
-		return t.gameObject;
-	}
-
-	// The OverlayCanvas-tagged root with the hot-update dialog.
-	public static GameObject OverlayCanvas()
-	{
-		var root = new GameObject("OverlayCanvas", typeof(RectTransform)) { tag = "OverlayCanvas" };
-		Child(root, "UIMain/DialogPanel/dialog/content/Text", typeof(UnityEngine.UI.Text));
-		foreach (var b in new[] { "action_button", "exit_button", "title/back" }) Child(root, "UIMain/DialogPanel/dialog/" + b, typeof(UnityEngine.UI.Button));
-		Child(root, "UIMain/DialogPanel").SetActive(false);
-		return root;
 	}
 
 	// Dispatches what is still queued, then destroys the scene's objects.

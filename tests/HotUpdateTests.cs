@@ -10,7 +10,7 @@ public class HotUpdateTests : IDisposable
 {
 	readonly string dir = Directory.CreateTempSubdirectory().FullName;
 	readonly string persistent, streaming, server;
-	readonly GameObject canvas = Host.OverlayCanvas();
+	readonly GameObject canvas = Program.BuildScene();
 	StandInServer http;
 
 	public HotUpdateTests()
@@ -51,7 +51,8 @@ public class HotUpdateTests : IDisposable
 	[Fact]
 	public void Live2DUpdateDownloadsChangedFilesAndCleansTheCache()
 	{
-		foreach (var f in new[] { "version", "hashes" }) File.Move(Path.Combine(streaming, f + (f == "version" ? ".txt" : ".csv")), Path.Combine(streaming, f + "-live2d" + (f == "version" ? ".txt" : ".csv")));
+		Write(streaming, "version-live2d.txt", "1.0.0");
+		Write(streaming, "hashes-live2d.csv", "a.ab,10,h-a1\nb.ab,20,h-b1\nc.ab,30,h-c1");
 		Write(persistent, "version-live2d.txt", "1.0.2");
 		Write(persistent, "hashes-live2d.csv", "a.ab,10,h-a1\nb.ab,20,h-b1\nc.ab,30,h-c2\nd.ab,40,h-d1");
 		Write(persistent, "AssetBundles/c.ab", "C2");

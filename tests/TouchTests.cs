@@ -15,15 +15,15 @@ public class TouchTests : IDisposable
 	[Fact]
 	public void GuideClonesTheTargetAndForwardsInput()
 	{
-		var overlay = Host.Child(new GameObject("OverlayCamera", typeof(RectTransform)), "Overlay/UIOverlay");
+		var overlay = Program.Child(new GameObject("OverlayCamera", typeof(RectTransform)), "Overlay/UIOverlay");
 		var canvas = new GameObject("UIMain", typeof(RectTransform));
 		var guideGo = new GameObject("guide", typeof(RectTransform));
-		Host.Child(guideGo, "finger");
+		Program.Child(guideGo, "finger");
 		var guide = guideGo.AddComponent<GuideFollowTarget>();
 		var log = new List<string>();
 		guide.onClick.AddListener(() => log.Add("guide"));
 
-		var btn = Host.Child(canvas, "btn", typeof(Button));
+		var btn = Program.Child(canvas, "btn", typeof(Button));
 		btn.transform.position = new Vector3(100, 50, 0);
 		btn.GetComponent<Button>().onClick.AddListener(() => log.Add("target"));
 		guide.setTarget((RectTransform)btn.transform, -1, (int)ListenerType.Button);
@@ -44,7 +44,7 @@ public class TouchTests : IDisposable
 		guide.setEnableDelegate(true);
 		log.Clear();
 
-		var tg = Host.Child(canvas, "tg", typeof(Toggle)).GetComponent<Toggle>();
+		var tg = Program.Child(canvas, "tg", typeof(Toggle)).GetComponent<Toggle>();
 		tg.isOn = true;
 		tg.onValueChanged.AddListener(on => log.Add("toggle " + on));
 		guide.setTarget((RectTransform)tg.transform, 2, (int)ListenerType.Toggle);
@@ -56,7 +56,7 @@ public class TouchTests : IDisposable
 		Assert.True(guide.cloneTarget == null);
 		log.Clear();
 
-		var etl = Host.Child(canvas, "etl", typeof(EventTriggerListener)).GetComponent<EventTriggerListener>();
+		var etl = Program.Child(canvas, "etl", typeof(EventTriggerListener)).GetComponent<EventTriggerListener>();
 		etl.AddPointDownFunc((go, d) => log.Add("down"));
 		etl.AddPointUpFunc((go, d) => log.Add("up"));
 		guide.setTarget((RectTransform)etl.transform, -1, (int)ListenerType.EventTriggerListener);
@@ -69,7 +69,7 @@ public class TouchTests : IDisposable
 		Assert.True(guide.cloneTarget == null);
 		log.Clear();
 
-		var stick = Host.Child(canvas, "stick/Area").transform.parent;
+		var stick = Program.Child(canvas, "stick/Area").transform.parent;
 		guide.setTarget((RectTransform)stick, -1, (int)ListenerType.Stick);
 		Assert.False(stick.Find("Area").gameObject.activeSelf);
 		guide.cloneTarget.GetComponent<EventTriggerListener>().OnPointerDown(At(1, 1));
@@ -83,7 +83,7 @@ public class TouchTests : IDisposable
 		guide.setTimeout(1);
 		guide.searchTarget("/later/obj");
 		Host.Tick(20);
-		var later = Host.Child(new GameObject("later"), "obj");
+		var later = Program.Child(new GameObject("later"), "obj");
 		Host.Tick(20);
 		Assert.Same(later, found);
 		guide.searchTarget("/never");
@@ -113,8 +113,8 @@ public class TouchTests : IDisposable
 	{
 		var go = new GameObject("levels", typeof(RectTransform));
 		var scroll = go.AddComponent<ScrollRect>();
-		scroll.content = (RectTransform)Host.Child(go, "content").transform;
-		for (int i = 0; i < 5; i++) Host.Child(go, "content/level" + i, typeof(CanvasRenderer));
+		scroll.content = (RectTransform)Program.Child(go, "content").transform;
+		for (int i = 0; i < 5; i++) Program.Child(go, "content/level" + i, typeof(CanvasRenderer));
 		var sw = go.AddComponent<LevelSwitcher>();
 		sw.episodeHeight = 100;
 		scroll.onValueChanged.AddListener(sw.UpdateEpisodes);
@@ -216,8 +216,8 @@ public class TouchTests : IDisposable
 	public void ToggleEventsReportIndexAndInverse()
 	{
 		var parent = new GameObject("tabs");
-		for (int i = 0; i < 2; i++) Host.Child(parent, "tab" + i);
-		var ev = Host.Child(parent, "tab2", typeof(UIToggleEvent)).GetComponent<UIToggleEvent>();
+		for (int i = 0; i < 2; i++) Program.Child(parent, "tab" + i);
+		var ev = Program.Child(parent, "tab2", typeof(UIToggleEvent)).GetComponent<UIToggleEvent>();
 		ev.toggleSelectedOfIndexOffset = 10;
 		var log = new List<string>();
 		ev.onToggleSelectedOfIndex.AddListener(i => log.Add("index " + i));
@@ -250,7 +250,7 @@ public class TouchTests : IDisposable
 	{
 		var view = new GameObject("view", typeof(RectTransform));
 		var scroll = view.AddComponent<ScrollRect>();
-		var map = Host.Child(view, "map");
+		var map = Program.Child(view, "map");
 		map.transform.localPosition = new Vector3(20, 0, 0);
 		var zoom = map.AddComponent<Zoom>();
 		zoom.maxZoom = 2;

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		Transform parent_;
 		internal List<Transform> Children = new List<Transform>();
@@ -30,7 +30,6 @@ namespace UnityEngine
 		public Transform root { get { return parent_ == null ? this : parent_.root; } }
 		public int childCount { get { return Children.Count; } }
 		public Transform GetChild(int i) { return Children[i]; }
-		public IEnumerator GetEnumerator() { return Children.ToList().GetEnumerator(); }
 		public int GetSiblingIndex() { return parent_ == null ? 0 : parent_.Children.IndexOf(this); }
 		public void SetSiblingIndex(int i) { if (parent_ == null) return; parent_.Children.Remove(this); parent_.Children.Insert(Mathf.Clamp(i, 0, parent_.Children.Count), this); }
 		public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
