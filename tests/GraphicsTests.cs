@@ -36,7 +36,7 @@ public class GraphicsTests : IDisposable
 	public void NotchAdaptFitsWideScreens()
 	{
 		Screen.width = 2400; Screen.height = 1000;
-		var go = Rect("root", 1000, 500);
+		var go = Rect("root", 1000, 500, Rect("screen", 2400, 1000));
 		go.SetActive(false);
 		var notch = go.AddComponent<NotchAdapt>();
 		var img = (RectTransform)Rect("bg", 10, 10).transform;
@@ -47,14 +47,17 @@ public class GraphicsTests : IDisposable
 		var fitter = go.GetComponent<AspectRatioFitter>();
 		Assert.Equal(AspectRatioFitter.AspectMode.FitInParent, fitter.aspectMode);
 		Assert.Equal(2f, fitter.aspectRatio);
-		Assert.Equal(new Vector2(1200, 675), img.sizeDelta);
+		Assert.Equal(new Vector2(2400, 1350), img.sizeDelta);
 		Assert.Equal(new Vector2(0.5f, 0.5f), img.pivot);
 
-		Screen.width = 1920; Screen.height = 1080;
+		Screen.width = 1440; Screen.height = 1080;
+		var keep = Rect("keep", 10, 10, Rect("screen2", 1440, 1080));
+		keep.AddComponent<NotchAdapt>().equalRatioImgs = new[] { img };
 		NotchAdapt.KeepRatio = true;
-		try { new GameObject("keep").AddComponent<NotchAdapt>(); Host.Tick(); }
+		try { Host.Tick(); }
 		finally { NotchAdapt.KeepRatio = false; }
-		Assert.Equal(16 / 9f, GameObject.Find("keep").GetComponent<AspectRatioFitter>().aspectRatio);
+		Assert.Equal(16 / 9f, keep.GetComponent<AspectRatioFitter>().aspectRatio);
+		Assert.Equal(new Vector2(1440, 810), img.sizeDelta);
 		var plain = new GameObject("plain");
 		plain.AddComponent<AspectRatioFitter>();
 		plain.AddComponent<NotchAdapt>();

@@ -86,8 +86,8 @@ function take() local s = table.concat(calls, ';') calls = {} return s end
 		Assert.Equal("t", sdk.token);
 		go.SendMessage("LoginSuccess", "{\"uid\":\"1\",\"token\":\"t2\"}");
 		Assert.Equal("", take());
-		go.SendMessage("LoginSuccess", "{\"uid\":\"2\",\"token\":\"u\",\"sessionid\":\"s2\"}");
-		Assert.Equal("SDKLogout(0);SDKLogin(2,u,s2)", take());
+		go.SendMessage("LoginSuccess", "{\"uid\":\"2\",\"token\":\"u\"}");
+		Assert.Equal("SDKLogout(0);SDKLogin(2,u,0)", take());
 		Assert.Equal(new[] { "initData" }, AndroidJavaObject.Calls.Select(c => c.Key.Split('.').Last()));
 		Assert.Equal("1", AndroidJavaObject.Calls[0].Value[0]);
 

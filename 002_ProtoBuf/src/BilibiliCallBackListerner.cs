@@ -121,7 +121,7 @@ public class BilibiliCallBackListerner : MonoBehaviour {
         string uid = dict["uid"];
         string token = dict["token"];
         string sessionId = "0";
-        dict.TryGetValue("sessionid", out sessionId);
+        if (!dict.TryGetValue("sessionid", out sessionId)) sessionId = "0";
         log(sessionId);
         if (BilibiliSdkMgr.inst.isLogin
             && BilibiliSdkMgr.inst.uid != string.Empty

@@ -236,7 +236,23 @@ namespace UnityEngine.UI
 	public class AspectRatioFitter : UIBehaviour
 	{
 		public enum AspectMode { None, WidthControlsHeight, HeightControlsWidth, FitInParent, EnvelopeParent }
-		public AspectMode aspectMode;
-		public float aspectRatio = 1;
+		AspectMode mode;
+		float ratio = 1;
+		public AspectMode aspectMode { get { return mode; } set { mode = value; Fit(); } }
+		public float aspectRatio { get { return ratio; } set { ratio = value; Fit(); } }
+		protected override void OnEnable() { Fit(); }
+
+		// FitInParent: the largest rect of the ratio inside the parent's rect, anchored to stretch.
+		void Fit()
+		{
+			var rt = transform as RectTransform;
+			if (mode != AspectMode.FitInParent || !IsActive() || rt == null) return;
+			var pr = (rt.parent as RectTransform)?.rect ?? new Rect();
+			var size = pr.height * ratio < pr.width ? new Vector2(pr.height * ratio, pr.height) : new Vector2(pr.width, pr.width / ratio);
+			rt.anchorMin = Vector2.zero;
+			rt.anchorMax = Vector2.one;
+			rt.anchoredPosition = Vector2.zero;
+			rt.sizeDelta = size - new Vector2(pr.width, pr.height);
+		}
 	}
 }
