@@ -152,5 +152,18 @@ public class DebugConsoleTests : IDisposable
 		Assert.True(Host.TickUntil(() => done == 3, 5));
 		Assert.Same(icon, image.sprite);
 		Assert.NotSame(down, button.spriteState.pressedSprite);
+
+		var empty = Program.Child(go, "empty").AddComponent<UIArchiver>();
+		empty.imageArchivers = new ImageArchiver[0];
+		empty.selectableArchivers = new SelectableArchiver[0];
+		empty.buttonExtendArchivers = new ButtonExtendArchiver[0];
+		empty.Clear();
+		empty.Load(() => done++);
+		Assert.Equal(4, done);
+		Assert.False(empty.cleared);
+		empty.buttonExtendArchivers = new[] { new ButtonExtendArchiver { item = button } };
+		empty.Clear();
+		empty.Load(() => done++);
+		Assert.Equal(5, done);
 	}
 }

@@ -208,6 +208,8 @@ public class GraphicsTests : IDisposable
 		Host.Tick();
 		Assert.Equal(new Vector2(-1, -1), raw.material.mainTextureScale);
 		Assert.Equal(new Vector2(1, 1), raw.material.mainTextureOffset);
+		UnityEngine.Object.Destroy(go);
+		Assert.False(tex.isPlaying);
 	}
 
 	[Fact]

@@ -145,6 +145,11 @@ public class HotUpdateTests : IDisposable
 		var logs = Host.Logs(LogType.Log, () => { mgr.CheckD(); Until(mgr, DownloadState.CheckFailure); });
 		Assert.Equal(2, mgr.errorCode);
 		Assert.Equal(Enumerable.Range(0, mgr.maxRetryTimes + 1).Select(i => "download[" + i + "]: hashes-105.csv"), logs.Where(l => l.StartsWith("download[")));
+
+		var single = Mgr();
+		single.StartCoroutine(single.LoadServerHash());
+		Assert.True(Host.TickUntil(() => single.errorCode == 2));
+		Assert.Null(single.serverHashDic);
 	}
 
 	[Fact]

@@ -61,6 +61,7 @@ public class LoginTests
 			Assert.Null(Login(() => { sdk.LoginWithTranscode("wrong", old.uid); Assert.True(SpinWait.SpinUntil(() => server.Requests > before, 10000)); }, 1));
 			Assert.Equal(second.UID, Login(sdk.QuickLogin).UID);
 
+			old.transcode = "a+b&c=%2";
 			Assert.Equal(old.uid, Login(() => sdk.LoginWithTranscode(old.transcode, old.uid)).UID);
 			Assert.Equal(old.uid, Login(sdk.QuickLogin).UID);
 		}

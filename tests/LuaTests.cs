@@ -116,7 +116,7 @@ function take() local s = table.concat(calls, ';') calls = {} return s end
 		Assert.Equal("ShowMsgBox(SDK初始化失败：m)", take());
 		Assert.EndsWith(".init", AndroidJavaObject.Calls.Last().Key);
 		go.SendMessage("AccountInvalid", "{}");
-		Assert.Equal("SDKLogout(1);SDKLogout(0)", take());
+		Assert.Equal("SDKLogout(1)", take());
 		go.SendMessage("EnterMultiWindow", "{}");
 		Assert.True(sdk.inMutilWindow);
 		go.SendMessage("ExitMultiWindow", "{}");

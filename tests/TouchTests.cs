@@ -144,6 +144,12 @@ public class TouchTests : IDisposable
 		sw.OnDrag(At(0, 0));
 		Host.Tick(20);
 		Assert.Equal(1f, scroll.verticalNormalizedPosition, 3);
+
+		for (int i = 4; i > 0; i--) UnityEngine.Object.Destroy(scroll.content.GetChild(i).gameObject);
+		sw.buildSwitcher();
+		sw.OnEndDrag(At(0, 0));
+		Host.Tick(20);
+		Assert.Equal(0f, scroll.verticalNormalizedPosition, 3);
 	}
 
 	[Fact]

@@ -49,7 +49,7 @@ public class BilibiliCallBackListerner : MonoBehaviour {
 
         string merchant_order_no = dict["out_trade_no"];
         string sdk_order_no = string.Empty;
-        dict.TryGetValue("bs_trade_no", out sdk_order_no);
+        if (!dict.TryGetValue("bs_trade_no", out sdk_order_no)) sdk_order_no = string.Empty;
         log(sdk_order_no);
         log(merchant_order_no);
         LuaScriptMgr.Inst.CallFunction("PaySuccess", merchant_order_no, sdk_order_no);
@@ -178,6 +178,8 @@ public class BilibiliCallBackListerner : MonoBehaviour {
     public void AccountInvalid(string jsonstr) 
     {
         LuaScriptMgr.Inst.CallFunction("SDKLogout", (int)Login.LogoutType.repeatLogin);
+        // Lua has been told why; LoginOut only clears the session.
+        BilibiliSdkMgr.inst.gameExited = true;
         LoginOut(jsonstr);
         BilibiliSdkMgr.inst.uid = string.Empty;
         BilibiliSdkMgr.inst.token = string.Empty;

@@ -14,7 +14,7 @@ public class ButtonExtendArchiver : GeneralArchiver<ButtonExtend>
     public override void Load(UISpriteLoader loader, System.Action onLoaded)
     {
         // count is how many of the three disks exist, from 0 to 3. onLoaded runs when the last one
-        // reports back, in whatever order the loads finish.
+        // reports back, in whatever order the loads finish, or at once when there is none.
         int loaded = 0, count = (assetSpriteState == null ? 0 : 1)
         + (assetOverrideSpriteState == null ? 0 : 1)
         + (assetExternalSpriteState == null ? 0 : 1);
@@ -26,6 +26,8 @@ public class ButtonExtendArchiver : GeneralArchiver<ButtonExtend>
                 onLoaded();
             }
         };
+        if (count == 0)
+            onLoaded();
 
         if (assetSpriteState != null)
         {
@@ -64,20 +66,24 @@ public class ButtonExtendArchiver : GeneralArchiver<ButtonExtend>
     }
 
     /// <summary>
-    /// Each disk clears only the slots it owns; the other sprites in each state are kept.
+    /// Each disk clears only the slots it owns; the other sprites in each state are kept. A null
+    /// disk clears nothing.
     /// </summary>
     public override void Clear()
     {
         var spriteState = item.spriteState;
-        assetSpriteState.Clear(ref spriteState);
+        if (assetSpriteState != null)
+            assetSpriteState.Clear(ref spriteState);
         item.spriteState = spriteState;
 
         spriteState = item.overrideSpriteState;
-        assetOverrideSpriteState.Clear(ref spriteState);
+        if (assetOverrideSpriteState != null)
+            assetOverrideSpriteState.Clear(ref spriteState);
         item.overrideSpriteState = spriteState;
 
         spriteState = item.externalSpriteState;
-        assetExternalSpriteState.Clear(ref spriteState);
+        if (assetExternalSpriteState != null)
+            assetExternalSpriteState.Clear(ref spriteState);
         item.externalSpriteState = spriteState;
     }
 }

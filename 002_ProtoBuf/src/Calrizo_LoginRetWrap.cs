@@ -430,9 +430,9 @@ using LuaInterface;
             {
                 o = ToLua.ToObject(L, 1);
                 Calrizo.LoginRet obj = (Calrizo.LoginRet)o;
-                // lua_tonumber returns 0 for a non-number, so a wrong type silently stores 0. The
-                // cast to int drops any fraction, so 1.9 becomes 1.
-                int arg0 = (int)LuaDLL.lua_tonumber(L, 2);
+                // A non-number raises an error like the other setters. The cast to int drops any
+                // fraction, so 1.9 becomes 1.
+                int arg0 = (int)LuaDLL.luaL_checknumber(L, 2);
                 obj.ISCAN_BIND_GUEST = arg0;
                 return 0;
             }

@@ -364,6 +364,7 @@ public class DownloadMgr : MonoBehaviour
             downloadCount++;
 
             Debugger.Log(string.Format("download[{0}]: {1}", currentLine, filehash));
+            if (downloadWWW != null) downloadWWW.Dispose();
             downloadWWW = new WWW(fileUrl);
             yield return downloadWWW;
             if (!string.IsNullOrEmpty(downloadWWW.error))
@@ -566,6 +567,13 @@ public class DownloadMgr : MonoBehaviour
         var hashFileUrl = updateServer + "/hash/" + remoteHashFileName;
         downloadWWW = new WWW(hashFileUrl);
         yield return downloadWWW;
+        if (!string.IsNullOrEmpty(downloadWWW.error))
+        {
+            errorCode = ErrorCode2;
+            ++currentLine;
+            Debugger.Log(downloadWWW.error);
+            yield break;
+        }
         var serverHash = Regex.Split(downloadWWW.text, "\r*\n");
         serverHashDic = new Dictionary<string, string[]>();
         foreach (var info in serverHash)

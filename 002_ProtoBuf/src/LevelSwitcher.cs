@@ -133,8 +133,8 @@ public class LevelSwitcher : MonoBehaviour,IDragHandler,IEndDragHandler
     float yToPosY(float y)
     {
         // Maps a level centre to 0..1. With 5 levels of 100, y 250 gives (250 - 50) / 400 = 0.5. A
-        // single level divides by zero.
-        return (y - episodeHeight / 2) / (contentHeight - episodeHeight);
+        // single level has nowhere to scroll, so it maps to 0.
+        return contentHeight > episodeHeight ? (y - episodeHeight / 2) / (contentHeight - episodeHeight) : 0;
     }
 
     // PosY转坐标

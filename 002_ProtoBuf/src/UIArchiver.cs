@@ -28,7 +28,7 @@ public class UIArchiver : MonoBehaviour
         if (cleared)
         {
             // One completion is expected from each archiver. cleared is reset and onLoaded runs
-            // only when the last one finishes.
+            // only when the last one finishes, or at once when there are none.
             int loaded = 0, count = buttonExtendArchivers.Length + selectableArchivers.Length + imageArchivers.Length;
             System.Action nodeLoaded = () =>
             {
@@ -38,6 +38,11 @@ public class UIArchiver : MonoBehaviour
                     onLoaded();
                 }
             };
+            if (count == 0)
+            {
+                cleared = false;
+                onLoaded();
+            }
 
             foreach (var ba in buttonExtendArchivers)
                 ba.Load(new UISpriteLoader(Loader), nodeLoaded);

@@ -14,14 +14,15 @@ public class UIGrayScale : MonoBehaviour
     private bool mRecursive = true;
 
     /// <summary>
-    /// A change re-runs disable and enable, so the old graphics are reset before the new set is
-    /// gathered.
+    /// A change re-runs disable and, while the component is active and enabled, enable, so the old
+    /// graphics are reset before the new set is gathered.
     /// </summary>
     public bool recursive { set {
             if (mRecursive != value){
                 mRecursive = value;
                 OnDisable();
-                OnEnable();
+                if (isActiveAndEnabled)
+                    OnEnable();
             }
         } get { return mRecursive; } }
 
@@ -95,8 +96,11 @@ public class UIGrayScale : MonoBehaviour
         if (mGrayScaleMaterial != null)
         {
             // A new material is made each time OnEnable finds none, so it is destroyed here once
-            // per enable cycle.
-            GameObject.Destroy(mGrayScaleMaterial);
+            // per enable cycle. The editor refuses Destroy outside play mode.
+            if (Application.isPlaying)
+                GameObject.Destroy(mGrayScaleMaterial);
+            else
+                GameObject.DestroyImmediate(mGrayScaleMaterial);
             mGrayScaleMaterial = null;
         }
     }

@@ -78,25 +78,35 @@ public class WebCam : MonoBehaviour
         tex.ReadPixels(new Rect(0f, 0f, Screen.width, Screen.height), 0, 0, true);
         var bytes = tex.EncodeToPNG();
         tex.Apply();
+        Destroy(tex);
 
+        bool saved = true;
         try
         {
-            // A failed save is only logged; the callback below still reports success.
+            // A failed save is logged and reported to the callback below.
             saveAction.Invoke(bytes);
         }
         catch (System.Exception)
         {
             Debug.LogError("保存图片失败!");
+            saved = false;
         }
         _capturing = false;
 
         if (takeCallback != null)
-            takeCallback.Invoke(true);
+            takeCallback.Invoke(saved);
     }
 
     public void Take(UnityAction<byte[]> saveAction)
     {
         StartCoroutine(TakeScreenshot(saveAction));
+    }
+
+    void OnDestroy()
+    {
+        if (!_webCamTexture) return;
+        _webCamTexture.Stop();
+        Destroy(_webCamTexture);
     }
 
     //更新旋转贴图

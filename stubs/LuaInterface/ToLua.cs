@@ -64,6 +64,12 @@ namespace LuaInterface
 		public static void lua_pushstring(IntPtr L, string s) { if (s == null) Lua.FromIntPtr(L).PushNil(); else Lua.FromIntPtr(L).PushString(s); }
 		public static bool lua_toboolean(IntPtr L, int idx) { return Lua.FromIntPtr(L).ToBoolean(idx); }
 		public static double lua_tonumber(IntPtr L, int idx) { return Lua.FromIntPtr(L).ToNumber(idx); }
+		public static double luaL_checknumber(IntPtr L, int idx)
+		{
+			var l = Lua.FromIntPtr(L);
+			if (l.IsNumber(idx)) return l.ToNumber(idx);
+			throw new LuaException(string.Format("bad argument #{0} (number expected, got {1})", idx, l.TypeName(l.Type(idx))));
+		}
 
 		/// <summary>Raises msg as a Lua error once the calling function returns this value.</summary>
 		public static int luaL_throw(IntPtr L, string msg)

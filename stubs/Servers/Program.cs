@@ -51,7 +51,7 @@ public class StandInServer
 		if (path.StartsWith("user/"))
 		{
 			var form = new StreamReader(ctx.Request.InputStream).ReadToEnd().Split('&', StringSplitOptions.RemoveEmptyEntries)
-				.Select(p => p.Split('=', 2)).ToDictionary(p => p[0], p => p.Length > 1 ? Uri.UnescapeDataString(p[1]) : "");
+				.Select(p => p.Split('=', 2)).ToDictionary(p => p[0], p => p.Length > 1 ? WebUtility.UrlDecode(p[1]) : "");
 			reply = Answer(path, form);
 			Console.WriteLine(path + " -> " + reply);
 		}

@@ -31,6 +31,7 @@ namespace UnityEngine
 			else if (obj is Component c) c.gameObject.RemoveComponent(c);
 			else obj.destroyed = true;
 		}
+		public static void DestroyImmediate(Object obj) { Destroy(obj); }
 
 		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original, null); }
 		public static Object Instantiate(Object original) { return Instantiate(original, null); }

@@ -46,6 +46,7 @@ namespace UnityEngine
 		public static string persistentDataPath { get { Directory.CreateDirectory(persistent); return persistent; } set { persistent = value; } }
 		public static string streamingAssetsPath = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
 		public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
+		public static bool isPlaying = true;
 		public static event Action quitting;
 		public static void Quit() { quitting?.Invoke(); }
 	}

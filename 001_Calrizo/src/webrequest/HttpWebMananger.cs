@@ -39,16 +39,16 @@ namespace Calrizo.webrequest
 			// 2000 ms. It bounds GetRequestStream below, but BeginGetResponse does not apply it.
 			request.Timeout = 2000;
 
-			// The body is key=value pairs joined by & in dictionary order, e.g.
-			// uid=12&token=ab&deviceId=x. With null or empty parameters no body is written.
+			// The body is key=value pairs joined by & in dictionary order, values percent-escaped, e.g.
+			// uid=12&token=a%2Bb&deviceId=x. With null or empty parameters no body is written.
 			if (parameters != null && parameters.Count != 0) {
 				StringBuilder postBuilder = new StringBuilder();
 				int i = 0;
 				foreach (string key in parameters.Keys) {
 					if (i > 0) {
-						postBuilder.AppendFormat ("&{0}={1}", key, parameters [key]);
+						postBuilder.AppendFormat ("&{0}={1}", key, Uri.EscapeDataString (parameters [key]));
 					} else {
-						postBuilder.AppendFormat ("{0}={1}", key, parameters [key]);
+						postBuilder.AppendFormat ("{0}={1}", key, Uri.EscapeDataString (parameters [key]));
 					}
 					i++;
 				}
