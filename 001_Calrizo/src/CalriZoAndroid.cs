@@ -40,11 +40,11 @@ namespace Calrizo
 				return false;
 			}
 			
-			// A PayStoreID of zero is sent as an empty string instead of its enum name; any other
+			// The test store is sent as an empty string instead of its enum name; any other
 			// value is sent as its name.
 			UnityAgent.CallStatic("SDKInit", 
 			        CalriZoData.Instance.Config.SDK_URL,
-			        (int)CalriZoData.Instance.Config.PayStoreID == 0? "" : CalriZoData.Instance.Config.PayStoreID.ToString(),
+			        CalriZoData.Instance.Config.PayStoreID == PayStore.test? "" : CalriZoData.Instance.Config.PayStoreID.ToString(),
 			        CalriZoData.Instance.Config.IsShowDebugLog,
 			        CalriZoData.Instance.IS_DEVICE_NEW_CREATE);
 			return true;

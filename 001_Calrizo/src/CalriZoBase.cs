@@ -100,7 +100,7 @@ namespace Calrizo
 				m_config.TestURL = jTA["TestURL"].ToString();
 				m_config.ReleaseURL = jTA["ReleaseURL"].ToString();
 				m_config.SDK_URL = jTA["SDK_URL"].ToString();
-				m_config.PayStoreID = (PayStore)System.Enum.ToObject(typeof(PayStore), (int)jTA["PayStoreID"]);
+				m_config.PayStoreID = (PayStore)(int)jTA["PayStoreID"];
 				m_config.IsSandbox = (bool)jTA["IsSandbox"];
 				m_config.FBAppID = jTA["FBAppID"].ToString();
 				m_config.TWKey = jTA["TWKey"].ToString();

@@ -21,10 +21,10 @@ namespace Calrizo
 			{
 				return false;
 			}
-			// Unlike Android, IS_DEVICE_NEW_CREATE is not passed. A PayStoreID of zero is sent as
-			// an empty string.
+			// Unlike Android, IS_DEVICE_NEW_CREATE is not passed. The test store is sent as an
+			// empty string.
 			IOSConnector.SDKInit(CalriZoData.Instance.Config.SDK_URL,
-			                     (int)CalriZoData.Instance.Config.PayStoreID == 0? "" : CalriZoData.Instance.Config.PayStoreID.ToString(),
+			                     CalriZoData.Instance.Config.PayStoreID == PayStore.test? "" : CalriZoData.Instance.Config.PayStoreID.ToString(),
 			                     CalriZoData.Instance.Config.IsShowDebugLog);
 			return true;
 		}

@@ -24,8 +24,8 @@ namespace Calrizo.nativecallback
         private static Queue<String> resultQueue = new Queue<String>(10);
         /// <summary>
         /// Holds the reply being processed; it is cleared only after a successful dispatch, so a
-        /// reply whose handler throws stays here and is retried every frame while later replies
-        /// wait in the queue.
+        /// reply whose dispatch fails stays here and is retried every frame until the next queued
+        /// reply replaces it.
         /// </summary>
         private static String m_strCurJson = null;
 
@@ -106,8 +106,7 @@ namespace Calrizo.nativecallback
         {
             lock (queueLock)
             {
-                // Skipped while an earlier reply is still pending, otherwise it would be
-                // overwritten and lost.
+                // A queued reply replaces one still pending from a failed dispatch.
                 if (resultQueue.Count > 0)
                 {
                     m_strCurJson = resultQueue.Dequeue();
@@ -146,8 +145,7 @@ namespace Calrizo.nativecallback
         {
             try
             {
-                var ret = global::LitJson.JsonMapper.ToObject<T>(strJson);
-                return ret;
+                return global::LitJson.JsonMapper.ToObject<T>(strJson);
             }
             catch (Exception ex)
             {

@@ -163,7 +163,7 @@ namespace Calrizo.webrequest
 			writer.WritePropertyName("UID");
 			writer.Write(CalriZoData.STANDALONE_UID);
 			writer.WritePropertyName("LOGIN_PLATFORM");
-			writer.Write(0);
+			writer.Write((int)LoginPlatform.DEVICE);
 			writer.WritePropertyName("FACEBOOK_NAME");
 			writer.Write(json.Keys.Contains ("facebook_username") == true ? json ["facebook_username"].ToString () : "");
 			writer.WritePropertyName("TWITTER_NAME");
