@@ -11,13 +11,13 @@ using System.Linq;
 
 public class DownloadMgr : MonoBehaviour
 {
-    private const int ErrorCode1 = 1;
-    private const int ErrorCode2 = 2;
-    private const int ErrorCode3 = 3;
-    private const int ErrorCode4 = 4;
-    private const int ErrorCode5 = 5;
-    private const int ErrorCode6 = 6;
-    private const int ErrorCode7 = 7;
+    private const int ErrorLocalVersion = 1;
+    private const int ErrorHashDownload = 2;
+    private const int ErrorHashCheck = 3;
+    private const int ErrorFileDownload = 4;
+    private const int ErrorFileWrite = 5;
+    private const int ErrorHashWrite = 6;
+    private const int ErrorVersionWrite = 7;
     public string localVersionFile;
     public string localHashFile;
     public Version localVersion;
@@ -71,7 +71,7 @@ public class DownloadMgr : MonoBehaviour
         this.serverVersion = serverVersion;
         this.remoteHashFileName = remoteHashFileName;
     }
-    #region 绠¤疆鏂囦欢
+    #region Single file
     public string[] FindF(string filePath)
     {
         if (toUpdate != null)
@@ -120,7 +120,7 @@ public class DownloadMgr : MonoBehaviour
         }
     }
     #endregion
-    #region 绠＄悊鏂囦欢
+    #region All files
     public bool NeedD()
     {
         var localVersionFilePath = PathMgr.getStreamAssetsPath() + "/" + this.localVersionFile;
@@ -210,7 +210,7 @@ public class DownloadMgr : MonoBehaviour
         hashBuilder = null;
         fileDownloadStates = null;
     }
-    #region 蹇呰鐨勬帴鍙?/summary>
+    #region Hash download timeout
     private float _hashLoadBegin = -1;//超时时间
     public bool CheckLimitTimeOut()
     {
@@ -230,7 +230,7 @@ public class DownloadMgr : MonoBehaviour
         }
     }
     #endregion
-    #region 鏍稿績閫昏緫
+    #region Check and download
     private IEnumerator DoCheckD()
     {
         Debugger.Log("check version.");
@@ -267,7 +267,7 @@ public class DownloadMgr : MonoBehaviour
             else
             {
                 state = DownloadState.CheckFailure;
-                errorCode = ErrorCode1;
+                errorCode = ErrorLocalVersion;
             }
             yield break;
         }
@@ -300,7 +300,7 @@ public class DownloadMgr : MonoBehaviour
             else
             {
                 state = DownloadState.CheckFailure;
-                errorCode = ErrorCode2;
+                errorCode = ErrorHashDownload;
             }
             yield break;
         }
@@ -327,7 +327,7 @@ public class DownloadMgr : MonoBehaviour
             else
             {
                 state = DownloadState.CheckFailure;
-                errorCode = ErrorCode3;
+                errorCode = ErrorHashCheck;
             }
             yield break;
         }
@@ -385,7 +385,7 @@ public class DownloadMgr : MonoBehaviour
                 else
                 {
                     state = DownloadState.UpdateFailure;
-                    errorCode = ErrorCode4;
+                    errorCode = ErrorFileDownload;
                 }
                 yield break;
             }
@@ -415,7 +415,7 @@ public class DownloadMgr : MonoBehaviour
                 else
                 {
                     state = DownloadState.UpdateFailure;
-                    errorCode = ErrorCode5;
+                    errorCode = ErrorFileWrite;
                 }
                 yield break;
             }
@@ -452,7 +452,7 @@ public class DownloadMgr : MonoBehaviour
             else
             {
                 state = DownloadState.UpdateFailure;
-                errorCode = ErrorCode6;
+                errorCode = ErrorHashWrite;
             }
             yield break;
         }
@@ -475,7 +475,7 @@ public class DownloadMgr : MonoBehaviour
             else
             {
                 state = DownloadState.UpdateFailure;
-                errorCode = ErrorCode7;
+                errorCode = ErrorVersionWrite;
             }
             yield break;
         }
@@ -500,7 +500,7 @@ public class DownloadMgr : MonoBehaviour
         if (!string.IsNullOrEmpty(downloadWWW.error))
         {
             fileDownloadStates[filename] = DownloadState.UpdateFailure;
-            errorCode = ErrorCode4;
+            errorCode = ErrorFileDownload;
             ++currentLine;
             Debugger.Log(filename + " : " + filehash);
             Debugger.Log(downloadWWW.error);
@@ -538,7 +538,7 @@ public class DownloadMgr : MonoBehaviour
                     Debugger.Log(savePath);
                     Debugger.Log(e.Message + "\n" + e.StackTrace);
                     fileDownloadStates[filename] = DownloadState.UpdateFailure;
-                    errorCode = ErrorCode5;
+                    errorCode = ErrorFileWrite;
                     break;
                 }
                 cachedHashMap[filename] = fileInfo;
@@ -550,7 +550,7 @@ public class DownloadMgr : MonoBehaviour
                 {
                     Debugger.Log(e.Message + "\n" + e.StackTrace);
                     fileDownloadStates[filename] = DownloadState.UpdateFailure;
-                    errorCode = ErrorCode6;
+                    errorCode = ErrorHashWrite;
                     break;
                 }
                 fileDownloadStates[fileInfo[0]] = DownloadState.UpdateSuccess;
@@ -569,7 +569,7 @@ public class DownloadMgr : MonoBehaviour
         yield return downloadWWW;
         if (!string.IsNullOrEmpty(downloadWWW.error))
         {
-            errorCode = ErrorCode2;
+            errorCode = ErrorHashDownload;
             ++currentLine;
             Debugger.Log(downloadWWW.error);
             yield break;
@@ -600,7 +600,7 @@ public class DownloadMgr : MonoBehaviour
         if (!string.IsNullOrEmpty(downloadWWW.error))
         {
             fileDownloadStates[filename] = DownloadState.UpdateFailure;
-            errorCode = ErrorCode4;
+            errorCode = ErrorFileDownload;
             ++currentLine;
             Debugger.Log(filename + " : " + filehash);
             Debugger.Log(downloadWWW.error);
@@ -633,7 +633,7 @@ public class DownloadMgr : MonoBehaviour
             Debugger.Log(savePath);
             Debugger.Log(e.Message + "\n" + e.StackTrace);
             fileDownloadStates[filename] = DownloadState.UpdateFailure;
-            errorCode = ErrorCode5;
+            errorCode = ErrorFileWrite;
         }
     }
 
@@ -684,7 +684,7 @@ public class DownloadMgr : MonoBehaviour
         File.WriteAllText(hashFilePath, hashString);
     }
     #endregion
-    #region 杈呭姪鍑芥暟
+    #region Helpers
     private bool OnError(string key, bool switchLine = true)
     {
         if (this.retryKey != key)
@@ -715,11 +715,11 @@ public class DownloadMgr : MonoBehaviour
     private string FixVersion(string version)
     {
         var nums = version.Split('.').ToList();
-        for (var _ = nums.Count; _ < 3; ++_) nums.Insert(0, "0");
+        for (var i = nums.Count; i < 3; ++i) nums.Insert(0, "0");
         return string.Join(".", nums.ToArray());
     }
     #endregion
-    #region 寮瑰鍗?
+    #region Dialog
     private void DisplayDialog(string content, Action<bool> callback)
     {
         var contentText = modalDialog.Find("dialog/content/Text").GetComponent<Text>();
