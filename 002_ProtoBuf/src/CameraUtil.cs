@@ -16,7 +16,7 @@ public sealed class CameraUtil
 		Camera cameraOverlay = GameObject.Find("OverlayCamera").GetComponent<Camera>();
 		Camera cameraLevel = GameObject.Find("LevelCamera").GetComponent<Camera>();
 		Camera cameraMain = Camera.main;
-		float aspectTmp = (float)Screen.width/(float)Screen.height;
+		float aspectTmp = (float)Screen.width/Screen.height;
 		if(OnlyAdaptMainCam)
 		{
 			AdaptTo(cameraUI,aspectTmp);
@@ -35,7 +35,7 @@ public sealed class CameraUtil
 	{
 		// The ratio comes from CurrentWidth and CurrentHeight, not Screen, and is 1 at their
 		// defaults.
-		float cur = (float)CurrentWidth/(float)CurrentHeight;
+		float cur = (float)CurrentWidth/CurrentHeight;
 		if(cur<=aspect)
 		{
 			float x = 0,y = 1;
@@ -47,7 +47,7 @@ public sealed class CameraUtil
 			GameObject.Find("BGCamera/Canvas").transform.Find("width").gameObject.SetActive(false);
 			finalWidth = Screen.width;
 			// For example, a screen width of 1024 at 1.778 gives 576.
-			finalHeight = (int)(Screen.width/(float)aspect);
+			finalHeight = (int)(Screen.width/aspect);
 		}else{
 			float x = 0,y = 1;
 			float width = Mathf.Clamp01(y*aspect/cur);

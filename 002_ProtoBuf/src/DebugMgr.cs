@@ -100,7 +100,7 @@ public class DebugMgr : MonoBehaviour
             // create view
             ItemView view = new ItemView();
             // obj
-            GameObject go = GameObject.Instantiate(_itemProto) as GameObject;
+            GameObject go = GameObject.Instantiate(_itemProto);
             // proto nr txt
             Text protoNrTxt = go.transform.Find("cs_proto_number").GetComponent<Text>();
             protoNrTxt.text = csProtoNr.ToString();

@@ -88,7 +88,7 @@ public class GuideFollowTarget : MonoBehaviour
     /// </summary>
     public void copyTarget(int type,int targetScale)
     {
-        cloneTarget = GameObject.Instantiate(target.gameObject) as GameObject;
+        cloneTarget = GameObject.Instantiate(target.gameObject);
         RectTransform rt = cloneTarget.GetComponent<RectTransform>();
         rt.sizeDelta = target.sizeDelta;
         // The clone is shown even if the real control is inactive.

@@ -48,7 +48,7 @@ public class LockTag : MonoBehaviour
     {
         // count here is the uint field, while the loop's count is the list size. Scale runs from 1
         // down to count * 0.05 + 0.15, which is 0.2 when count is 1.
-        float meidanValue = 1 - (1 - ((float)count * 0.05f + 0.15f)) * tagRate;
+        float meidanValue = 1 - (1 - (count * 0.05f + 0.15f)) * tagRate;
         Vector3 scale = new Vector3(meidanValue, meidanValue, 1);
         for (int i = 0, count = _blurList.Count; i < count; i++)
         {

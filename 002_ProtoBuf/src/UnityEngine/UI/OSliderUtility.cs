@@ -25,7 +25,7 @@ namespace UnityEngine.UI
             // change, and current's Equals decides otherwise.
             if (currentValue == null && newValue == null)
                 return false;
-            if (currentValue != null && currentValue.Equals((object)newValue))
+            if (currentValue != null && currentValue.Equals(newValue))
                 return false;
             currentValue = newValue;
             return true;
